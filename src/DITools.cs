@@ -1,94 +1,180 @@
 using System;
-using System.Windows.Forms;
-using System.Threading;//スレッドAPI
-using Microsoft.DirectX.DirectInput;//DirectXAPI
+using Microsoft.DirectX.DirectInput;
 
 namespace jallaRel
 {
     /// <summary>
-    /// Reads the keyboard through DirectInput on its own thread and keeps only a text description
-    /// of the latest key press, which the form polls.
+    /// Wraps a DirectInput keyboard and at most one game controller, and returns the name of the
+    /// first input found pressed.
     /// </summary>
-    public class DITools
+    class DITools
     {
-        private Device device;//デバイス
-        public DITools(Control owner)
+    	// コンストラクタ
+        public DITools(System.Windows.Forms.Control owner)
         {
-            if (InitializeInput(owner))
+            // キーボード初期化
+            DIDev_Key = new Device(SystemGuid.Keyboard);
+        
+            // ジョイスティック初期化
+            foreach (DeviceInstance dev in Manager.GetDevices(DeviceClass.GameControl,
+                                Microsoft.DirectX.DirectInput.EnumDevicesFlags.AttachedOnly))
             {
-                StartDataacquisition();//データ取得開始
-            }
-            else
-            {
-                device = null;
-            }
-        }
-        /// 入力デバイス初期化 
-        private bool InitializeInput(Control owner)
-        {
-            try
-            {
-                device = new Device(SystemGuid.Keyboard);//キーボードデバイスクラスのインスタンス取得
-                // Buffered mode keeps presses that arrive between polls, so a press is still seen
-                // even though the reader sleeps 100 ms between reads.
-                device.Properties.BufferSize = 256;//バッファ設定
-                // Non-exclusive background access lets keys be read while the form is not focused
-                // or is hidden in the tray, without taking the keyboard from other windows.
-                device.SetCooperativeLevel(owner, //アプリケーションウィンドウハンドル
-//バックグラウンド、非排他実行指定とアプリケーション実行途中のキー取得の指定
-                    CooperativeLevelFlags.NonExclusive | //Windows環境下で使用している場合、非排他三階でキーボードデータしかとれない。
-                    CooperativeLevelFlags.Background);
-                device.Acquire();//入力デバイスの操作制御権取得
-            }
-            catch{return false;}
-            return true;
-        }
-        /// デバイスからのデータ取得開始
-        private void StartDataacquisition()
-        {
-            if (device != null)
-            {
-                //デバイスからのデータ取得を開始するスレッド 
-                Thread inputThread = new Thread(new ThreadStart(FetchInputData));
-                inputThread.Start();
-            }
-        }
-        /// デバイスからデータ取得して画面表示 
-        private void FetchInputData()
-        {
-            String strInputStatus = "入力無し";
-            // The loop has no exit, and the thread is started as a foreground thread.
-            while (true)
-            {
-                BufferedDataCollection bufferedData = device.GetBufferedData();
-                if (bufferedData != null)
+                // Only the first attached game controller is tried. The loop ends after one
+                // attempt whether creation succeeds or fails.
+                try
                 {
-                    foreach (BufferedData data in bufferedData)
-                    {
-                        int intKey = data.Offset;
-                        // Stops scanning the rest of this batch, so entries after it are ignored
-                        // until the next read.
-                        if (intKey == 0x09) break;//[TAB]キー押されたら
-                        // Entries with zero data are skipped, so the last non-zero entry in a
-                        // batch sets the state.
-                        if (data.Data == 0) continue;
-                        strInputStatus = "OFFSET:" + intKey + " DATA:" + data.Data + "  " + Key.KeyName(intKey);
-                    }
+                    DIDev_Joy = new Device(dev.InstanceGuid);	// ジョイスティック初期化
+                    break;
                 }
-                // The state keeps its last value until another press replaces it, so one press
-                // stays visible to the form across many polls.
-                this.strInputState = strInputStatus;
-                Thread.Sleep(100);
+                catch
+                {
+                    DIDev_Joy = null;	// ジョイスティック初期化失敗
+                    break;
+                }
+            }
+
+            // ディバイスの動作設定
+            if (DIDev_Key != null)
+            {
+                // NonExclusive and Background let the device be read while other programs use it
+                // and while this window is not in the foreground.
+                DIDev_Key.SetCooperativeLevel(owner,
+                    CooperativeLevelFlags.NonExclusive | CooperativeLevelFlags.Background);
+                DIDev_Key.Acquire();
+            }
+            if (DIDev_Joy != null)
+            {
+                DIDev_Joy.SetCooperativeLevel(owner,
+                    CooperativeLevelFlags.NonExclusive | CooperativeLevelFlags.Background);
+                DIDev_Joy.Acquire();
             }
         }
 
-        string strInputState;
-        /// <summary>
-        /// Called from the UI thread while the reader thread writes the field.
-        /// </summary>
+        // ディバイスの状態取得
         public string GetInputState()
         {
-            return this.strInputState;
+			string inputKey = null;	// 入力キー
+        
+			// キーボード入力取得
+			Key[] tKbKey = null;
+			// Keyboard input is checked first, so a pressed key wins over any joystick button in
+			// the same poll.
+			if(DIDev_Key != null)
+			{
+				tKbKey = DIDev_Key.GetPressedKeys();
+				if (tKbKey != null)
+				{
+					foreach(Key tK in tKbKey)
+					{
+						switch(tK)
+						{
+							// Key value 0 and the Kanji, Caps Lock and Num Lock keys are skipped
+							// rather than returned as an assignment.
+							case 0:
+							case Key.Kanji:
+							case Key.Capital:
+							case Key.Numlock:			continue;
+
+							// Escape maps to the same text the labels show for no assignment, so
+							// pressing it clears the binding.
+							case Key.Escape:			inputKey = "なし"; break;
+						
+							case Key.D1:				inputKey = "1"; break;
+							case Key.D2:				inputKey = "2"; break;
+							case Key.D3:				inputKey = "3"; break;
+							case Key.D4:				inputKey = "4"; break;
+							case Key.D5:				inputKey = "5"; break;
+							case Key.D6:				inputKey = "6"; break;
+							case Key.D7:				inputKey = "7"; break;
+							case Key.D8:				inputKey = "8"; break;
+							case Key.D9:				inputKey = "9"; break;
+							case Key.D0:				inputKey = "0"; break;
+							
+							case Key.Minus:				inputKey = "-"; break;
+							case Key.Equals:			inputKey = "="; break;
+							case Key.Slash:				inputKey = "/"; break;
+
+							case Key.NumPadEquals:		inputKey = "Num="; break;
+							case Key.NumPadMinus:		inputKey = "Num-"; break;
+							case Key.NumPadPeriod:		inputKey = "NumPad."; break;
+							case Key.NumPadPlus:		inputKey = "NumPad+"; break;
+							case Key.NumPadSlash:		inputKey = "NumPad/"; break;
+							case Key.NumPadStar:		inputKey = "NumPad*"; break;
+
+							case Key.Circumflex: 		inputKey = "~"; break;
+							case Key.Yen:				inputKey = "￥"; break;
+							case Key.AT:				inputKey = "@"; break;
+							case Key.LeftBracket:		inputKey = "["; break;
+							case Key.RightBracket:		inputKey = "]"; break;
+							case Key.SemiColon:			inputKey = ";"; break;
+							case Key.Colon:				inputKey = ":"; break;
+							
+							case Key.Comma:				inputKey = ","; break;
+
+							case Key.Period:			inputKey = "."; break;
+
+							case Key.UpArrow:			inputKey = "↑"; break;
+							case Key.LeftArrow:			inputKey = "←"; break;
+							case Key.RightArrow:		inputKey = "→"; break;
+							case Key.DownArrow:			inputKey = "↓"; break;
+
+							// Other keys use the enum name as their display text and stored value.
+							default: 					inputKey = tK.ToString(); break;
+						}
+						// Only the first key that is not skipped is returned; any further pressed
+						// keys are ignored.
+						return inputKey;
+					}
+				}
+			}
+
+			// ジョイスティック入力取得
+			if (DIDev_Joy != null)
+			{
+				byte[] joybuttons;
+				try
+				{
+					JoystickState tJoyState;
+					tJoyState = DIDev_Joy.CurrentJoystickState;
+					joybuttons = tJoyState.GetButtons();
+
+					if (joybuttons != null)
+					{
+						for (int i = 0; i < joybuttons.Length; i++)
+						{
+							// A pressed button reads 0x80. The index is zero-based, so the first
+							// button becomes "JoyButton0".
+							if (joybuttons[i] == 0x80)
+							{
+								inputKey = String.Format("JoyButton{0}", i);
+								break;
+							}
+						}
+					}
+				}
+				catch (InputLostException e)
+				{
+					// After the joystick is lost it is dropped for the rest of this object's
+					// lifetime, and only the keyboard is polled.
+					DIDev_Joy = null;
+				}
+			}
+			
+			return inputKey;
         }
+        
+        // デストラクタ
+        ~DITools()
+        {
+            // The devices are released only when this object is finalized.
+            if (DIDev_Key != null)
+                DIDev_Key.Dispose();
+            if (DIDev_Joy != null)
+                DIDev_Joy.Dispose();
+        }
+        
+        // フィールド
+        private Device DIDev_Joy;	// ジョイスティックのディバイス
+        private Device DIDev_Key;	// キーボードのディバイス
     }
 }

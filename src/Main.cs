@@ -193,11 +193,11 @@ namespace jallaRel
                 // timeLabelに経過時間を表示
                 this.labelTimer.Text = String.Format("{0:00}時間{1:00}分{2:00}秒", ts.Hours, ts.Minutes, ts.Seconds);
             }
-            // The tick runs every 10 ms, while the key state changes at most every 100 ms.
+            // The tick runs every 10 ms and reads the keys held at that moment.
             int k = GetInputTipes();
-            // The state string keeps showing a press for many ticks, so an action fires only when
-            // the mapped value differs from the last one. Pressing the same key twice in a row
-            // does not fire twice unless something else is seen in between.
+            // A held key reads the same for many ticks, so an action fires only when the mapped
+            // value differs from the last one. Releasing the key resets it, so the next press
+            // fires again.
             if (k != oldbutton)
             {
                 switch (k)
