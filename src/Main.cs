@@ -103,7 +103,7 @@ namespace jallaRel
             notifyIcon1.Visible = false;
 
             //アプリケーションを終了する
-            Application.Exit();
+            this.Close();
         }
 
         //NotifyIconコンポーネントをクリックした時に実行
@@ -174,8 +174,8 @@ namespace jallaRel
         //マイナスボタン
         private void Decrement_Click(object sender, EventArgs e)
         {
-            // There is no lower bound, so the count can go below zero.
-            credit -= 1;
+            // 0コインより下には減らさない
+            if (credit > 0) credit -= 1;
             labelCredit.Text = String.Format("{0}コイン", credit);
         }
 
@@ -191,7 +191,7 @@ namespace jallaRel
                 TimeSpan ts = this.timer.Elapsed;
 
                 // timeLabelに経過時間を表示
-                this.labelTimer.Text = String.Format("{0:00}時間{1:00}分{2:00}秒", ts.Hours, ts.Minutes, ts.Seconds);
+                this.labelTimer.Text = String.Format("{0:00}時間{1:00}分{2:00}秒", (int)ts.TotalHours, ts.Minutes, ts.Seconds);
             }
             // The tick runs every 10 ms and reads the keys held at that moment.
             int k = GetInputTipes();
@@ -249,9 +249,8 @@ namespace jallaRel
         {
             TimeSpan ts = this.timer.Elapsed;
             sw.WriteLine(DateTime.Now);
-            // Hours is the hour component of the elapsed time, so a 25-hour session is written as
-            // 01.
-            sw.WriteLine("{0:00}:{1:00}:{2:00}", ts.Hours, ts.Minutes, ts.Seconds);
+            // 経過時間の時間は日をまたいでも通算で書く
+            sw.WriteLine("{0:00}:{1:00}:{2:00}", (int)ts.TotalHours, ts.Minutes, ts.Seconds);
             sw.WriteLine("{0}コイン", credit);
             sw.WriteLine("");
             sw.Close();
