@@ -200,22 +200,23 @@ namespace jallaRel
             // fires again.
             if (k != oldbutton)
             {
+                // PerformClick は非表示のフォームでは何もしないので、ボタンの処理を直接呼ぶ
                 switch (k)
                     {
                         case 0:
-                            Increment.PerformClick();
+                            Increment_Click(Increment, EventArgs.Empty);
                             this.oldbutton = 0;
                             break;
                         case 1:
-                            Decrement.PerformClick();
+                            Decrement_Click(Decrement, EventArgs.Empty);
                             this.oldbutton = 1;
                             break;
                         case 2: 
-                            Output.PerformClick();
+                            Output_Click(Output, EventArgs.Empty);
                             this.oldbutton = 2;
                             break;
                         case 3:
-                            PausePlay.PerformClick();
+                            PausePlay_Click(PausePlay, EventArgs.Empty);
                             this.oldbutton = 3;
                             break;
                         default:
