@@ -74,19 +74,14 @@ namespace jallaRel.Tests
 
         protected static void Pump(int milliseconds)
         {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < milliseconds)
-            {
-                Application.DoEvents();
-                Thread.Sleep(5);
-            }
+            WaitFor(() => false, milliseconds);
         }
 
-        // 条件が成り立つまでタイマーを回す（最長 5 秒）
-        protected static bool WaitFor(Func<bool> done)
+        // 条件が成り立つまでタイマーを回す（既定で最長 5 秒）
+        protected static bool WaitFor(Func<bool> done, int milliseconds = 5000)
         {
             Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < 5000)
+            while (!done() && sw.ElapsedMilliseconds < milliseconds)
             {
                 Application.DoEvents();
                 Thread.Sleep(5);
