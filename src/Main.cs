@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
-using System.Reflection;
 using System.IO;
 using System.Media;
 using System.Drawing;
@@ -282,7 +281,6 @@ namespace jallaRel
         private void PausePlay_Click(object sender, EventArgs e)
         {
             
-            Assembly asm = Assembly.GetExecutingAssembly();
             if (timeronoff == false)
             {
                 timeronoff = true;
