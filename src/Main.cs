@@ -33,8 +33,8 @@ namespace jallaRel
             int SubHeight;
             // 115 is the client height with the button row and 42 is the height with only the two
             // labels. The frame height is added below.
-            if (Properties.Settings.Default.ButtonOnOff) SubHeight = 115;
-            else SubHeight = 42;
+            if (Properties.Settings.Default.ButtonOnOff) SubHeight = Setting.MAINHEIGHT_MAX;
+            else SubHeight = Setting.MAINHEIGHT_MIN;
             //標準サイズのメインフォームを作成する
             //タイトルバーの表示設定
             if (Properties.Settings.Default.TitleOnOff)
