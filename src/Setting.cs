@@ -150,7 +150,7 @@ namespace jallaRel
             Properties.Settings.Default.ButtonOnOff = buttononoff;
             
             // 最前面表示の反映
-            ((Main)Owner).TopMost = Properties.Settings.Default.FrontBack;
+            Owner.TopMost = Properties.Settings.Default.FrontBack;
             
             // フォームの大きさを設定
             int height;
@@ -172,20 +172,20 @@ namespace jallaRel
                 height += SystemInformation.CaptionHeight
                         + SystemInformation.Border3DSize.Height * 4;
                         
-                ((Main)Owner).ControlBox = true;		// タイトルバー表示
-                ((Main)Owner).Text = "jallaRel";		// タイトル文字列
+                Owner.ControlBox = true;		// タイトルバー表示
+                Owner.Text = "jallaRel";		// タイトル文字列
             }
             else
             {
                 // タイトルバー非表時
                 height += SystemInformation.Border3DSize.Height * 2;
 
-                ((Main)Owner).ControlBox = false;		// タイトルバー非表示
-                ((Main)Owner).Text = "";				// タイトルバーなし
+                Owner.ControlBox = false;		// タイトルバー非表示
+                Owner.Text = "";				// タイトルバーなし
             }
             
             // パネルサイズを設定
-            ((Main)Owner).Height = height;
+            Owner.Height = height;
         }
 
         // カウントアップキー入力              
