@@ -152,7 +152,7 @@ namespace jallaRel
 						}
 					}
 				}
-				catch (InputLostException e)
+				catch (InputLostException)
 				{
 					// After the joystick is lost it is dropped for the rest of this object's
 					// lifetime, and only the keyboard is polled.
