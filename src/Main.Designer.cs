@@ -190,7 +190,7 @@ namespace jallaRel
             this.Text = "jallaRel";
             this.TopMost = true;
             this.Load += new System.EventHandler(this.Main_Load);
-            this.ClientSizeChanged += new System.EventHandler(this.Form1_ClientSizeChanged);
+            this.ClientSizeChanged += new System.EventHandler(this.Main_ClientSizeChanged);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Main_Closed);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Main_MouseDown);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Main_MouseMove);

@@ -73,7 +73,7 @@ namespace jallaRel
         }
 
         //最小化したらタスクトレイに収容するための処理
-        private void Form1_ClientSizeChanged(object sender, EventArgs e)
+        private void Main_ClientSizeChanged(object sender, EventArgs e)
         {
             // ShowInTaskbar is false, so once hidden the form comes back only through the tray
             // icon.
