@@ -193,7 +193,7 @@ namespace jallaRel
                 this.labelTimer.Text = String.Format("{0:00}時間{1:00}分{2:00}秒", (int)ts.TotalHours, ts.Minutes, ts.Seconds);
             }
             // The tick runs every 10 ms and reads the keys held at that moment.
-            int k = GetInputTipes();
+            int k = GetInputType();
             // A held key reads the same for many ticks, so an action fires only when the mapped
             // value differs from the last one. Releasing the key resets it, so the next press
             // fires again.
@@ -255,7 +255,7 @@ namespace jallaRel
             sw.WriteLine("");
             sw.Close();
         }
-        private int GetInputTipes()
+        private int GetInputType()
         {
             if (ditools == null) return -1;
             string state = ditools.GetInputState();
